@@ -1,0 +1,13 @@
+namespace Sketchables.Design
+{
+    internal enum SketchablePlatformTypes
+    {
+        SketchableControl,
+        TabControl,
+        SketchableTabControl,
+        ListBox,
+        SketchableListBox,
+        BreadCrumb,
+        DataGrid,
+    }
+}

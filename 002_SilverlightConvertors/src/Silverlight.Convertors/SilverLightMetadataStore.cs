@@ -1,0 +1,9 @@
+using Sketchables.Design;
+
+namespace Sketchables.Silverlight.Design {
+    class SilverlightMetadataStore : MetadataStore {
+        public SilverlightMetadataStore()
+            : base(new SilverlightTypeFactory()) {
+        }
+    }
+}
