@@ -7,7 +7,7 @@ namespace Sketchables.Design
         SketchableTabControl,
         ListBox,
         SketchableListBox,
-        BreadCrumb,
-        DataGrid,
+        SketchableBreadCrumb,
+        SketchableDataGrid,
     }
 }

@@ -5,7 +5,6 @@ using Microsoft.Windows.Design.Model;
 using Sketchables.Design.Markup;
 using Sketchables.Design;
 using Sketchables.Design.Markup.Converters;
-using Sketchables.Design.Extensions;
 using Sketchables.Silverlight.Design.Types;
 
 namespace Sketchables.Silverlight.Design {

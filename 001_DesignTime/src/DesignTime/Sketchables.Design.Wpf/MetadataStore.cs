@@ -53,13 +53,13 @@ namespace Sketchables.Design
             var itemActionsAttribute = new FeatureAttribute(typeof(ItemActionContextMenuProvider));
             
             tableBuilder.AddCustomAttributes(
-                TypeFactory.GetPlatformType(SketchablePlatformTypes.BreadCrumb), itemActionsAttribute);
+                TypeFactory.GetPlatformType(SketchablePlatformTypes.SketchableBreadCrumb), itemActionsAttribute);
 
             tableBuilder.AddCustomAttributes(
                 TypeFactory.GetPlatformType(SketchablePlatformTypes.SketchableListBox), itemActionsAttribute);
 
             tableBuilder.AddCustomAttributes(
-                TypeFactory.GetPlatformType(SketchablePlatformTypes.DataGrid), itemActionsAttribute);
+                TypeFactory.GetPlatformType(SketchablePlatformTypes.SketchableDataGrid), itemActionsAttribute);
         }
         #endregion
 

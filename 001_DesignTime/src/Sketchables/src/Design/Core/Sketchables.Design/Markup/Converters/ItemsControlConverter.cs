@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 
 using System.Collections.Generic;
@@ -46,6 +47,44 @@ namespace Sketchables.Design.Markup.Converters
 			}
 
 			return markup.ToString();
+		}
+
+		public virtual void UpdateSketchObject(ModelItem sketchedItem, string newMarkup)
+		{
+			ModelItemCollection itemsCollection = sketchedItem.GetProperty<TParent>(p => p.Items).Collection;
+			List<SketchItem> sketchItems = SketchItem.ParseMarkup(newMarkup);
+
+			this.PrepareParentItemForUpdate(sketchedItem, itemsCollection, sketchItems);
+
+			List<TItemInfo> existingItems = itemsCollection
+				.Select((itemModel, index) => new TItemInfo { Index = index, Model = itemModel })
+				.ToList();
+			var isEnabledPropertyName = this.GetIsEnabledPropertyName();
+			var orderedItems = new List<ModelItem>();
+
+			foreach (SketchItem sketch in sketchItems)
+			{
+				TItemInfo match = existingItems.FirstOrDefault(i => !i.IsUsed && i.Matches(sketch));
+				ModelItem itemModel;
+				if (match != null)
+				{
+					match.IsUsed = true;
+					itemModel = match.Model;
+				}
+				else
+				{
+					itemModel = this.CreateChildItem(sketch, sketchedItem);
+				}
+
+				itemModel.SetPropertyValue(isEnabledPropertyName, !sketch.IsDisabled());
+				orderedItems.Add(itemModel);
+			}
+
+			// items that no line names go; the others come back in the markup's order
+			existingItems.ForEach(i => itemsCollection.Remove(i.Model));
+			orderedItems.ForEach(i => itemsCollection.Add(i));
+
+			this.CustomizeParentItem(sketchedItem, itemsCollection, sketchItems);
 		}
 
 		protected virtual void PrepareParentItemForUpdate(ModelItem parentModel, ModelItemCollection itemsCollection, IEnumerable<SketchItem> sketchItems)
