@@ -13,6 +13,33 @@ namespace Sketchables.Design.ContentEditor
     {
         public event Action CommitChanges;
 
+        public static readonly DependencyProperty EditorWrapModeProperty = DependencyProperty.Register(
+            "EditorWrapMode", typeof(TextWrapping), typeof(SketchableEditor), new PropertyMetadata(TextWrapping.NoWrap));
+
+        public static readonly DependencyProperty AcceptReturnProperty = DependencyProperty.Register(
+            "AcceptReturn", typeof(bool), typeof(SketchableEditor), new PropertyMetadata(true));
+
+        public static readonly DependencyProperty AcceptTabProperty = DependencyProperty.Register(
+            "AcceptTab", typeof(bool), typeof(SketchableEditor), new PropertyMetadata(false));
+
+        public TextWrapping EditorWrapMode
+        {
+            get { return (TextWrapping)GetValue(EditorWrapModeProperty); }
+            set { SetValue(EditorWrapModeProperty, value); }
+        }
+
+        public bool AcceptReturn
+        {
+            get { return (bool)GetValue(AcceptReturnProperty); }
+            set { SetValue(AcceptReturnProperty, value); }
+        }
+
+        public bool AcceptTab
+        {
+            get { return (bool)GetValue(AcceptTabProperty); }
+            set { SetValue(AcceptTabProperty, value); }
+        }
+
         public string EditorText
         {
             get { return this.Input.Text; }

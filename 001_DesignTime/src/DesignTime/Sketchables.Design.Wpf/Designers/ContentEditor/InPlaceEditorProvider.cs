@@ -105,6 +105,8 @@ namespace Sketchables.Design.ContentEditor
             string markup = ResolveConverter().GetMarkup(AdornedModelItem);
             Editor.EditorText = markup;
             Editor.Visibility = Editor.IsVisible ? Visibility.Collapsed : Visibility.Visible;
+            if (Editor.Visibility == Visibility.Visible)
+                Editor.FocusEditor();
         }
 
         private Markup.ISketchingMarkupConverter ResolveConverter()
