@@ -1,4 +1,7 @@
+using Microsoft.Windows.Design.Metadata;
 using Sketchables.Design;
+
+[assembly: ProvideMetadata(typeof(Sketchables.WPF.Design.WpfMetadataStore))]
 
 namespace Sketchables.WPF.Design
 {
