@@ -70,8 +70,8 @@ namespace Sketchables.Design
         {
             // get collection of behaviors for selected control
             PropertyIdentifier identifier = new PropertyIdentifier(InteractionType, "Behaviors");
-            ModelProperty allProperty = selectedControl.Properties[identifier];
-            ModelItemCollection behaviors = allProperty.Collection;
+            ModelProperty behaviorsProperty = selectedControl.Properties[identifier];
+            ModelItemCollection behaviors = behaviorsProperty.Collection;
 
             // create navigation submenu
             var screens = GetScreens();
@@ -111,8 +111,8 @@ namespace Sketchables.Design
 
                 // get collection of behaviors for selected control
                 PropertyIdentifier identifier = new PropertyIdentifier(InteractionType, "Behaviors");
-                ModelProperty allProperty = selectedControl.Properties[identifier];
-                ModelItemCollection behaviors = allProperty.Collection;
+                ModelProperty behaviorsProperty = selectedControl.Properties[identifier];
+                ModelItemCollection behaviors = behaviorsProperty.Collection;
 
                 ModelItem item = ModelFactory.CreateItem(
                     selectedControl.Context,
@@ -140,12 +140,12 @@ namespace Sketchables.Design
 
                 // get collection of behaviors for selected control
                 PropertyIdentifier identifier = new PropertyIdentifier(InteractionType, "Behaviors");
-                ModelProperty allProperty = selectedControl.Properties[identifier];
-                ModelItemCollection behaviors = allProperty.Collection;
+                ModelProperty behaviorsProperty = selectedControl.Properties[identifier];
+                ModelItemCollection behaviors = behaviorsProperty.Collection;
 
                 // delete any existing ItemNavigation triggers
-                List<ModelItem> rmItem = GetItemNavigationActions(behaviors, itemIndex).ToList();
-                rmItem.ForEach(mi => behaviors.Remove(mi));
+                List<ModelItem> existingNavigationActions = GetItemNavigationActions(behaviors, itemIndex).ToList();
+                existingNavigationActions.ForEach(mi => behaviors.Remove(mi));
 
                 if (removeExisting) return;
 
@@ -191,20 +191,20 @@ namespace Sketchables.Design
 
             // find the assembly containing Screen interface
             var assemblies = AppDomain.CurrentDomain.GetAssemblies();
-            const string ExpressionPrototypingJuice = "Microsoft.Expression.Prototyping";
-            var screensAssembly = (from a in assemblies where a.GetName().Name.Equals(ExpressionPrototypingJuice) select a).FirstOrDefault();
+            const string ExpressionPrototypingAssemblyName = "Microsoft.Expression.Prototyping";
+            var screensAssembly = (from a in assemblies where a.GetName().Name.Equals(ExpressionPrototypingAssemblyName) select a).FirstOrDefault();
             if (screensAssembly == null) return screens;
 
-            Type tApplication = screensAssembly.GetType("Microsoft.Expression.Prototyping.PrototypingContext", true);
-            PropertyInfo pSceneNode = tApplication.GetProperty("ActiveDataModel", BindingFlags.Static | BindingFlags.Public);
-            dynamic sceneNode = pSceneNode.GetValue(null, new object[] { });
-            if (sceneNode != null)
+            Type prototypingContextType = screensAssembly.GetType("Microsoft.Expression.Prototyping.PrototypingContext", true);
+            PropertyInfo activeDataModelProperty = prototypingContextType.GetProperty("ActiveDataModel", BindingFlags.Static | BindingFlags.Public);
+            dynamic activeDataModel = activeDataModelProperty.GetValue(null, new object[] { });
+            if (activeDataModel != null)
             {
-                Type tsn = sceneNode.GetType();
-                var pScreens = tsn.GetProperty("Screens");
-                var comp = pScreens.GetValue(sceneNode, new object[] { });
+                Type activeDataModelType = activeDataModel.GetType();
+                var screensProperty = activeDataModelType.GetProperty("Screens");
+                var screenComponents = screensProperty.GetValue(activeDataModel, new object[] { });
 
-                foreach (var screenComponent in comp)
+                foreach (var screenComponent in screenComponents)
                 {
                     screens.Add(new ScreenInfo
                     {

@@ -38,7 +38,7 @@ namespace Sketchables.Design.ContentEditor
             typeFactory = Ioc.Container.Get<SketchableTypeFactory>();
         }
 
-        private void InitToolBoxAdorner()
+        private void InitToolbarAdorner()
         {
             if (ToolbarAdorner != null)
             {
@@ -88,7 +88,7 @@ namespace Sketchables.Design.ContentEditor
 
         protected override void Activate(ModelItem item)
         {
-            InitToolBoxAdorner();
+            InitToolbarAdorner();
             AdornedModelItem = item;
             base.Activate(item);
         }

@@ -103,9 +103,9 @@ namespace Sketchables.Design.Markup.Converters
 
 			itemModel.SetPropertyValue(this.GetItemValueProperty(), sketch.ContentMarkup);
 
-			var resouceReferenceType = UseDynamicResource ? "DynamicResource" : "StaticResource";
+			var resourceReferenceType = UseDynamicResource ? "DynamicResource" : "StaticResource";
 			var itemStyleName = this.GetItemStyleName();
-			var markup = string.Format("{0} {1}", resouceReferenceType, itemStyleName);
+			var markup = string.Format("{0} {1}", resourceReferenceType, itemStyleName);
 			markup = "{" + markup + "}";
 
 			itemModel.SetPropertyValue("Style", markup);
