@@ -16,8 +16,7 @@ namespace Sketchables.Design
                 var unaryExpression = (UnaryExpression)body;
                 memberExpression = (MemberExpression)unaryExpression.Operand;
             }
-            string propertyName = memberExpression.Member.Name;
-            return propertyName;
+            return memberExpression.Member.Name;
         }
 
         public static void SetCollectionPropertyValue<T>(this ModelItem item, Expression<Func<T, object>> expression, object value)
@@ -63,8 +62,7 @@ namespace Sketchables.Design
 
         public static void AddAttributes<T>(this AttributeTableBuilder tableBuilder, params Attribute[] attributes)
         {
-            Type type = typeof(T);
-            tableBuilder.AddCustomAttributes(type, attributes);
+            tableBuilder.AddCustomAttributes(typeof(T), attributes);
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Sketchables.Design
 
                     CreateDecoratedActionItem(itemIndex, itemName);
                     CreateNavigationMenuItem(itemIndex, itemName, selectedControl);
-                };
+                }
             }
             catch (Exception ex)
             {
@@ -211,7 +211,7 @@ namespace Sketchables.Design
                         ClassName = screenComponent.ClassName,
                         DisplayName = screenComponent.DisplayName
                     });
-                };
+                }
             }
 
             return screens;

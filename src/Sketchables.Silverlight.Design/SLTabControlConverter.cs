@@ -13,7 +13,7 @@ namespace Sketchables.Silverlight.Design {
         protected override Type GetChildItemType() {
             return SilverlightTypes.TabItemType;
         }
-        protected override ModelItem GetTabContentItem(Microsoft.Windows.Design.Model.ModelItem tabModelItem) {
+        protected override ModelItem GetTabContentItem(ModelItem tabModelItem) {
             return ModelFactory.CreateItem(tabModelItem.Context, SilverlightTypes.GridType);
         }
         protected override bool UseDynamicResource {

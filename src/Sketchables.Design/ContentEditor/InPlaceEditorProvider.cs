@@ -102,8 +102,7 @@ namespace Sketchables.Design.ContentEditor
         private void ToggleEditing()
         {
             InitEditor();
-            string markup = ResolveConverter().GetMarkup(AdornedModelItem);
-            Editor.EditorText = markup;
+            Editor.EditorText = ResolveConverter().GetMarkup(AdornedModelItem);
             Editor.Visibility = Editor.IsVisible ? Visibility.Collapsed : Visibility.Visible;
             if (Editor.Visibility == Visibility.Visible)
                 Editor.FocusEditor();

@@ -48,7 +48,7 @@ namespace Sketchables.Design.ContentEditor
 
         public void FocusEditor()
         {
-            System.Windows.Input.Keyboard.Focus(this.Input);
+            Keyboard.Focus(this.Input);
             this.Input.SelectAll();
         }
 
@@ -59,7 +59,7 @@ namespace Sketchables.Design.ContentEditor
 
         private void Input_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Escape || (!this.Input.AcceptsReturn && (e.Key == Key.Return || e.Key == Key.Return)))
+            if (e.Key == Key.Escape || (!this.Input.AcceptsReturn && e.Key == Key.Return))
             {
                 // commit
                 if (CommitChanges != null)

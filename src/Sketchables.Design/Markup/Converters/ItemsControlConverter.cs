@@ -40,7 +40,7 @@ namespace Sketchables.Design.Markup.Converters
 				bool isEnabled = itemModel.GetPropertyValue<bool>(isEnabledPropertyName, true);
 				if (!isEnabled)
 				{
-					sketchItem.AddAttributeDirective(new Directive("-"));
+					sketchItem.AddAttributeDirective(new Directive(Directive.Disabled));
 				}
 
 				markup.AppendLine(sketchItem.Value);
